@@ -771,8 +771,8 @@ namespace rennolix
                             {
                                 // Enum.Parse maps the modifier name onto KeyFlags, so the option's
                                 // modifier names must exist in KeyFlags, or this throws. The flag
-                                // means both keys are registered at most once per form lifetime,
-                                // even across several focus sessions.
+                                // means both keys are registered at most once per focus session,
+                                // with the hotkeys the options hold when it starts.
                                 _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)Enum.Parse(typeof(ClassLibrary.HotkeyUtilities.KeyFlags), _option.HotkeyForHidingIcon.Modifiers.ToString()), _option.HotkeyForHidingIcon.MyHotkey);
                                 _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)Enum.Parse(typeof(ClassLibrary.HotkeyUtilities.KeyFlags), _option.HotkeyForShowingIcon.Modifiers.ToString()), _option.HotkeyForShowingIcon.MyHotkey);
                                 _is_icon_hotkeys_registried = true;
@@ -878,6 +878,9 @@ namespace rennolix
                     win.Show();
                 _selected_wins.Clear();                
             }
+            // The next session registers the hotkeys anew, so options changed meanwhile apply.
+            _hotkeys.UnregisterHotkeys();
+            _is_icon_hotkeys_registried = _is_win_hotkeys_registried = false;
 
             _ft = null;
             this.Show();

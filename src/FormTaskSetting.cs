@@ -437,7 +437,7 @@ namespace rennolix
             // icon added in the constructor.
             if (lvWebsite.Items.ContainsKey(url))return;
             Website website = new Website();
-            website.Action = Website.Open;
+            website.Action = website.Open;
             website.Path = url;
             _activity_list.Items.Add(website);
             ListViewItem item = lvWebsite.Items.Add(url, url, 0);

@@ -3,11 +3,21 @@ namespace rennolix
     #region using directives
     using System;
     using ClassLibrary.IO;
+    using rennolix.Constants;
     #endregion
 
     [Serializable]
     public class Task : ICloneable
     {
+        /// <summary>
+        /// The StartDate codes the task form chooses from, and the status an edited task is given.
+        /// </summary>
+        public const int Today = TaskConstant.START_DATE_TODAY;
+        public const int Tomororw = TaskConstant.START_DATE_TOM;
+        public const int NoDate = TaskConstant.START_NO_DATE;
+        public const int NextFewDays = TaskConstant.START_NEXT_7_DAYS;
+        public const int Ongoing = TaskConstant.STATUS_READY;
+
         #region private members
         private int _start_date;
         private int _spent;
@@ -128,8 +138,7 @@ namespace rennolix
             _tags = t.Tags;
             // Keep the loaded file's own name so Save and Delete target that same file rather than
             // one named after the Id.
-            _file_name = FileFullPath.Substring(
-                FileFullPath.LastIndexOf("\\") + 1);
+            _file_name = System.IO.Path.GetFileName(FileFullPath);
             InitStartDate();
         }
 
