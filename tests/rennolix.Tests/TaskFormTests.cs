@@ -1,3 +1,123 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
 namespace rennolix.Tests
 {
+    [TestFixture]
+    public class TaskFormTests : ProgramFixture
+    {
+        private string Scratch(string name)
+        {
+            string file = Path.Combine(Path.GetTempPath(), name);
+            File.WriteAllText(file, name);
+            return file;
+        }
+
+        private static DragEventArgs Drop(string format, object data)
+        {
+            return new DragEventArgs(new DataObject(format, data), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+        }
+
+        [Test]
+        public void AddedTasksAreSavedAndShownInTheirViews()
+        {
+            string notes = Scratch("notes.txt");
+            string plan = Scratch("plan.txt");
+            string wallpaper = Path.Combine(Path.GetTempPath(), "wall.png");
+            new Bitmap(8, 8).Save(wallpaper, ImageFormat.Png);
+            StartTaskList();
+
+            Field<ToolStripButton>(TaskList, "tsbAddTask").PerformClick();
+            FormTaskSetting form = OpenForm<FormTaskSetting>();
+            Field<Button>(form, "btnPin").PerformClick();
+            Field<TextBox>(form, "txtName").Text = "Write report";
+            Call(form, "lvAppData_DragDrop", null, Drop(DataFormats.FileDrop, new[] { notes, plan }));
+            TabControl tabs = Field<TabControl>(form, "tabControl1");
+            tabs.SelectedIndex = 1;
+            TextBox url = Field<TextBox>(form, "txtURL");
+            foreach (string text in new[] { "http://example.org/a", "", "http://example.org/b" })
+            {
+                url.Text = text;
+                Field<Button>(form, "btnAddURL").PerformClick();
+            }
+            Call(form, "pictureBox1_DragDrop", null, Drop(DataFormats.FileDrop, new[] { wallpaper }));
+            Field<CheckBox>(form, "chkHideDeskIcon").Checked = true;
+            tabs.SelectedIndex = 3;
+            ListView windows = Field<ListView>(form, "lvWindows");
+            windows.Items[0].Checked = windows.Items[1].Checked = true;
+            Field<NumericUpDown>(form, "numDucration").Value = 30;
+            Field<Button>(form, "btnOK").PerformClick();
+            Pump(100);
+
+            Assert.AreEqual(new[] { "Write report" }, PanelNames());
+            Task tk = LoadTask(TaskFiles().Single());
+            Assert.AreEqual(Task.Today, tk.StartDate);
+            Assert.AreEqual(1800, tk.Duration);
+            Activity[] acts = tk.Activities.Items.ToArray();
+            Assert.AreEqual(new[] { notes, plan }, acts.Where(a => a.Type == ActivityType.File).Select(a => a.Path).ToArray());
+            Assert.AreEqual(new[] { "http://example.org/a", "http://example.org/b" }, acts.OfType<Website>().Select(a => a.Path).ToArray());
+            Assert.AreEqual(new[] { 1001, 1002 }, acts.OfType<Window>().Select(w => w.hWnd).ToArray());
+            Desktop desk = acts.OfType<Desktop>().Single();
+            Assert.AreEqual(wallpaper, desk.Wallpaper);
+            Assert.IsFalse(desk.Visable);
+
+            // The pinned form stays open for the next task, here one four days ahead.
+            Assert.IsTrue(form.Visible);
+            Field<TextBox>(form, "txtName").Text = "Plan trip";
+            Field<RadioButton>(form, "rdCustomzie").Checked = true;
+            Field<DateTimePicker>(form, "picker").Value = DateTime.Today.AddDays(4);
+            Field<Button>(form, "btnPin").PerformClick();
+            Field<Button>(form, "btnOK").PerformClick();
+            Pump(100);
+
+            Assert.AreEqual(2, TaskFiles().Length);
+            Assert.IsFalse(form.Visible);
+            Field<ToolStripDropDownButton>(TaskList, "tsbPlan").DropDown.Items[1].PerformClick();
+            Assert.AreEqual(new[] { "Plan trip" }, PanelNames());
+        }
+
+        [Test]
+        public void EditedTaskRewritesItsFileAndMovesToTomorrow()
+        {
+            Task saved = new Task();
+            saved.Name = "Draft";
+            saved.Id = DateTime.Now.ToFileTimeUtc();
+            saved.Status = 2;
+            saved.Activities = new Activities();
+            Website site = new Website();
+            site.Path = "http://example.org/draft";
+            saved.Activities.Items.Add(site);
+            Desktop desk = new Desktop();
+            desk.Visable = false;
+            saved.Activities.Items.Add(desk);
+            saved.Save();
+            string file = TaskFiles().Single();
+            StartTaskList();
+
+            Click(Button(PanelOf("Draft"), "btnEdit"));
+            FormTaskSetting form = OpenForm<FormTaskSetting>();
+            Assert.AreEqual("Draft", Field<TextBox>(form, "txtName").Text);
+            Assert.AreEqual(1, Field<ListView>(form, "lvWebsite").Items.Count);
+            Field<TextBox>(form, "txtName").Text = "Final draft";
+            Field<RadioButton>(form, "rdTomorrow").Checked = true;
+            Field<Button>(form, "btnOK").PerformClick();
+            Pump(100);
+
+            Assert.AreEqual(new[] { file }, TaskFiles());
+            Task tk = LoadTask(file);
+            Assert.AreEqual("Final draft", tk.Name);
+            Assert.AreEqual(Task.Tomororw, tk.StartDate);
+            Assert.AreEqual(1, tk.Status);
+            Assert.AreEqual("http://example.org/draft", tk.Activities.Items.OfType<Website>().Single().Path);
+            Assert.IsFalse(tk.Activities.Items.OfType<Desktop>().Single().Visable);
+            Assert.IsEmpty(PanelNames());
+            Field<ToolStripDropDownButton>(TaskList, "tsbPlan").DropDown.Items[0].PerformClick();
+            Assert.AreEqual(new[] { "Final draft" }, PanelNames());
+        }
+    }
 }
