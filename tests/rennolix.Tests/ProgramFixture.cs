@@ -116,15 +116,17 @@ namespace rennolix.Tests
             Pump(50);
         }
 
+        private static int _minutes;
+
         /// <summary>
-        /// Writes a task file as the task form does, dated days from today (DateTime.MaxValue for
-        /// no date).
+        /// Writes a task file for the day given (DateTime.MaxValue for no date); each gets a later
+        /// minute of its day, so their Ids rise in the order they are saved.
         /// </summary>
         protected static Task SaveTask(string name, DateTime day, int status, bool starred = false, int type = 1003, int spent = 0)
         {
             Task tk = new Task();
             tk.Name = name;
-            tk.Id = DateTime.Parse(day.ToShortDateString() + " " + DateTime.Now.ToLongTimeString()).ToFileTimeUtc();
+            tk.Id = day.Date.AddMinutes(++_minutes % 1440).ToFileTime();
             tk.Status = status;
             tk.Starred = starred;
             tk.Type = type;
