@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,6 +40,11 @@ namespace rennolix.Tests
             foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
             {
                 form.Close();
+            }
+            if (TaskList != null)
+            {
+                TaskList.Dispose();
+                TaskList = null;
             }
             Pump(50);
         }
@@ -171,10 +177,29 @@ namespace rennolix.Tests
             return (PictureBox)panel.Controls.Find(name, true).Single();
         }
 
-        protected static string[] LogLines(string variable)
+        /// <summary>
+        /// The lines a stand-in has logged since the test began: USER32_STUB_LOG or
+        /// XDG_OPEN_STUB_LOG.
+        /// </summary>
+        protected string[] LogLines(string variable)
         {
             string file = Environment.GetEnvironmentVariable(variable);
-            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+            string[] lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+            int skip;
+            _log_marks.TryGetValue(variable, out skip);
+            return lines.Skip(skip).ToArray();
+        }
+
+        private Dictionary<string, int> _log_marks = new Dictionary<string, int>();
+
+        [SetUp]
+        public void MarkLogs()
+        {
+            _log_marks.Clear();
+            foreach (string variable in new[] { "USER32_STUB_LOG", "XDG_OPEN_STUB_LOG" })
+            {
+                _log_marks[variable] = LogLines(variable).Length;
+            }
         }
     }
 }
