@@ -418,9 +418,12 @@ namespace rennolix
         private void notifyIcon1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // The form is shown before it leaves the minimized state. Otherwise it would return
-            // hidden.
+            // hidden. SizeChanged is off meanwhile, since Mono raises it from Show while the form
+            // is still minimized, which would hide it again.
+            SizeChanged -= new System.EventHandler(FormTaskList_SizeChanged);
             this.Show();
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
+            SizeChanged += new System.EventHandler(FormTaskList_SizeChanged);
         }
 
         private void FormTaskList_Load(object sender, EventArgs e)
@@ -996,6 +999,9 @@ namespace rennolix
                 foreach (Window win in _selected_wins)
                     win.Show();
             }
+            // The tray icon goes with the window, while the display is still there; under Mono,
+            // removing it later, at exit, fails.
+            notifyIcon1.Dispose();
         }      
 
         private void toolStripButton2_Click(object sender, EventArgs e)

@@ -37,7 +37,7 @@ namespace rennolix.Tests
         [TearDown]
         public void CloseAll()
         {
-            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Reverse().ToArray())
             {
                 form.Close();
             }
