@@ -151,6 +151,8 @@ namespace rennolix.Tests
             Pump(50);
             CollectionAssert.IsSubsetOf(new[] { "show 65552 Program Manager", "show 1001 notes.txt - gedit", "show 1003 Inbox - Thunderbird" },
                 LogLines("USER32_STUB_LOG").Skip(before + 6).ToArray());
+            // At exit the program ends with the timer still open; here it goes without closing.
+            OpenForm<FormTimer>().Dispose();
         }
     }
 }
