@@ -450,7 +450,7 @@ namespace rennolix
             if(lvAppData.Items.ContainsKey(file))return;
             // The shown name drops the directory and the last extension. For example,
             // "C:\docs\report.v2.txt" shows as "report.v2".
-            String fileName = file.Substring(file.LastIndexOf("\\") + 1);
+            String fileName = Path.GetFileName(file);
             try
             {
                 Activity activity = new Activity();
@@ -588,6 +588,12 @@ namespace rennolix
            
             
            
+            // Showing the Hide Windows tab fills its list, so an edited task keeps the windows it
+            // hides even when that tab was never opened.
+            if (lvWindows.Items.Count == 0 && _window_handler_list.Count > 0)
+            {
+                tabControl1.SelectedIndex = 3;
+            }
             foreach (ListViewItem item in  lvWindows.Items)
             {
                 if (item.Checked)

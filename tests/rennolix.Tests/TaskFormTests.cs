@@ -95,6 +95,9 @@ namespace rennolix.Tests
             Desktop desk = new Desktop();
             desk.Visable = false;
             saved.Activities.Items.Add(desk);
+            Window win = new Window();
+            win.hWnd = 1002;
+            saved.Activities.Items.Add(win);
             saved.Save();
             string file = TaskFiles().Single();
             StartTaskList();
@@ -115,6 +118,7 @@ namespace rennolix.Tests
             Assert.AreEqual(1, tk.Status);
             Assert.AreEqual("http://example.org/draft", tk.Activities.Items.OfType<Website>().Single().Path);
             Assert.IsFalse(tk.Activities.Items.OfType<Desktop>().Single().Visable);
+            Assert.AreEqual(1002, tk.Activities.Items.OfType<Window>().Single().hWnd);
             Assert.IsEmpty(PanelNames());
             Field<ToolStripDropDownButton>(TaskList, "tsbPlan").DropDown.Items[0].PerformClick();
             Assert.AreEqual(new[] { "Final draft" }, PanelNames());
