@@ -124,7 +124,7 @@ int IsZoomed(long handle)
 }
 
 /* The table holds no icons, so no window answers with one. */
-long SendMessageTimeout(long handle, int message, int wparam, int lparam, int flags, int timeout, int *result)
+int SendMessageTimeout(long handle, int message, int wparam, int lparam, int flags, int timeout, int *result)
 {
     *result = 0;
     return find(handle) != NULL;
