@@ -10,9 +10,10 @@ all: stubs/user32/libuser32.so
 stubs/user32/libuser32.so: stubs/user32/user32.c
 	gcc -shared -fPIC -O2 -Wall -o $@ $<
 
-# HOME points at a scratch folder, so no test touches a real data folder.
+# HOME points at a scratch folder, so no test touches a real data folder, and the time zone is nine
+# hours ahead of UTC, so that local and UTC times differ.
 test: all
-	scratch=$$(mktemp -d) && cd $$scratch && env -u XDG_DATA_HOME HOME=$$scratch $(STUBS) \
+	scratch=$$(mktemp -d) && cd $$scratch && env -u XDG_DATA_HOME HOME=$$scratch TZ=Asia/Tokyo $(STUBS) \
 	USER32_STUB_LOG=$$scratch/user32.log XDG_OPEN_STUB_LOG=$$scratch/xdg-open.log \
 	xvfb-run -a nunit-console -nologo $(CURDIR)/tests/rennolix.Tests/bin/Release/rennolix.Tests.dll
 

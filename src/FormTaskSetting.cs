@@ -266,7 +266,7 @@ namespace rennolix
                 // For a custom day the date is recovered from the Id, and the radio button shows
                 // that date instead of its usual label.
                 rdCustomzie.Text = DateTime.FromFileTime(tk.Id).ToShortDateString();
-                picker.Value = DateTime.FromFileTime(tk.Id);
+                picker.Value = DateTime.FromFileTime(tk.Id).Date;
             }
             if (tk.Activities != null)
             {
@@ -418,8 +418,10 @@ namespace rennolix
                 {
                     // Opening the file checks that it can be read before it is added. Failures are
                     // reported and nothing is added.
-                    if (openFileDialog1.OpenFile() != null)
+                    Stream stream = openFileDialog1.OpenFile();
+                    if (stream != null)
                     {
+                        stream.Close();
                         string file = openFileDialog1.FileName;
                         AddFileToTheFileList(file);
                     }
@@ -451,9 +453,9 @@ namespace rennolix
             // The shown name drops the directory and the last extension. For example,
             // "C:\docs\report.v2.txt" shows as "report.v2".
             String fileName = Path.GetFileName(file);
+            Activity activity = new Activity();
             try
             {
-                Activity activity = new Activity();
                 activity.Path = file;
                 _activity_list.Items.Add(activity);
                 _file_icons.Images.Add(activity.Icon);
@@ -465,7 +467,10 @@ namespace rennolix
             }
             catch (Exception e)
             {
-                _file_icons = null;
+                // A file whose icon cannot be read, such as a missing one or a folder, is left
+                // out and reported.
+                _activity_list.Items.Remove(activity);
+                MessageBox.Show("Error: Could not read file from disk. Original error: " + e.Message);
             }
             
         }
@@ -479,7 +484,17 @@ namespace rennolix
             // Choosing the wallpaper already in use does nothing.
             if (_desk.Wallpaper.Equals(file))
                 return;
-              Image i = Image.FromFile(file);
+            Image i;
+            try
+            {
+                i = Image.FromFile(file);
+            }
+            catch (Exception ex)
+            {
+                // A missing file, or one that is not an image, is reported and not used.
+                MessageBox.Show("Error: Could not read file from disk. Original error: " + ex.Message);
+                return;
+            }
             picWallpaper.Image = i;
             _desk.Wallpaper = file;
         }
@@ -494,8 +509,10 @@ namespace rennolix
             {
                 try
                 {
-                    if (openFileDialog1.OpenFile() != null)
+                    Stream stream = openFileDialog1.OpenFile();
+                    if (stream != null)
                     {
+                        stream.Close();
                         string file = openFileDialog1.FileName;
                         AddImageToPictureBox(file);
                     }
@@ -575,7 +592,7 @@ namespace rennolix
                 // the current time of day, so the Id still carries a date, one that sorts after
                 // any real day.
                 String time = DateTime.MaxValue.ToShortDateString() + " " + dt.ToLongTimeString();
-                _task.Id = DateTime.Parse(time).ToFileTimeUtc();
+                _task.Id = DateTime.Parse(time).ToFileTime();
             }
             else if (rdCustomzie.Checked)
             {
@@ -583,7 +600,7 @@ namespace rennolix
                 // Only the date is taken from the picker; the time of day comes from the moment of
                 // saving.
                 String time = dt1.ToShortDateString() + " " + dt.ToLongTimeString();
-                _task.Id = DateTime.Parse(time).ToFileTimeUtc();  
+                _task.Id = DateTime.Parse(time).ToFileTime();  
             }
            
             
@@ -616,7 +633,8 @@ namespace rennolix
            _task.Save();
             // An unpinned form hides before listeners run and closes after them. A pinned form
             // stays open and gets a fresh Task, so the next save creates another task instead of
-            // overwriting this one.
+            // overwriting this one, with its own list of the files and websites still shown; the
+            // windows and desktop are added again at that save.
             if(!_pined)
             {
                 this.Hide();
@@ -628,6 +646,8 @@ namespace rennolix
             }
             else
             {
+                _activity_list = new Activities();
+                _activity_list.Items.AddRange(_task.Activities.Items.FindAll(a => !(a is Window || a is Desktop)));
                 _task = new Task();
             }
             

@@ -76,6 +76,12 @@ namespace rennolix.Tests
             Pump(100);
 
             Assert.AreEqual(2, TaskFiles().Length);
+            Task trip = LoadTask(TaskFiles().Single(f => LoadTask(f).Name == "Plan trip"));
+            Assert.That(DateTime.FromFileTime(trip.Id), Is.EqualTo(DateTime.Today.AddDays(4).Add(DateTime.Now.TimeOfDay)).Within(TimeSpan.FromMinutes(1)));
+            acts = trip.Activities.Items.ToArray();
+            Assert.AreEqual(new[] { notes, plan }, acts.Where(a => a.Type == ActivityType.File).Select(a => a.Path).ToArray());
+            Assert.AreEqual(new[] { 1001, 1002 }, acts.OfType<Window>().Select(w => w.hWnd).ToArray());
+            Assert.AreEqual(1, acts.OfType<Desktop>().Count());
             Assert.IsFalse(form.Visible);
             Field<ToolStripDropDownButton>(TaskList, "tsbPlan").DropDown.Items[1].PerformClick();
             Assert.AreEqual(new[] { "Plan trip" }, PanelNames());
@@ -100,6 +106,7 @@ namespace rennolix.Tests
             saved.Activities.Items.Add(win);
             saved.Save();
             string file = TaskFiles().Single();
+            SaveTask("Week away", DateTime.Today.AddDays(7), 1);
             StartTaskList();
 
             Click(Button(PanelOf("Draft"), "btnEdit"));
@@ -111,7 +118,7 @@ namespace rennolix.Tests
             Field<Button>(form, "btnOK").PerformClick();
             Pump(100);
 
-            Assert.AreEqual(new[] { file }, TaskFiles());
+            Assert.AreEqual(2, TaskFiles().Length);
             Task tk = LoadTask(file);
             Assert.AreEqual("Final draft", tk.Name);
             Assert.AreEqual(Task.Tomororw, tk.StartDate);
@@ -122,6 +129,64 @@ namespace rennolix.Tests
             Assert.IsEmpty(PanelNames());
             Field<ToolStripDropDownButton>(TaskList, "tsbPlan").DropDown.Items[0].PerformClick();
             Assert.AreEqual(new[] { "Final draft" }, PanelNames());
+
+            // A task on the last day the picker offers opens with that day chosen.
+            Field<ToolStripDropDownButton>(TaskList, "tsbPlan").DropDown.Items[1].PerformClick();
+            Click(Button(PanelOf("Week away"), "btnEdit"));
+            form = OpenForm<FormTaskSetting>();
+            Assert.IsTrue(Field<RadioButton>(form, "rdCustomzie").Checked);
+            Assert.AreEqual(DateTime.Today.AddDays(7), Field<DateTimePicker>(form, "picker").Value);
+        }
+
+        [Test]
+        public void UnreadableFilesAndWallpapersAreReportedAndLeftOut()
+        {
+            string notes = Scratch("notes.txt");
+            Task saved = new Task();
+            saved.Name = "Old";
+            saved.Id = DateTime.Now.ToFileTime();
+            saved.Activities = new Activities();
+            Activity gone = new Activity();
+            gone.Path = Path.Combine(Path.GetTempPath(), "gone.txt");
+            saved.Activities.Items.Add(gone);
+            Desktop desk = new Desktop();
+            desk.Wallpaper = Path.Combine(Path.GetTempPath(), "gone.png");
+            saved.Activities.Items.Add(desk);
+            saved.Save();
+            int reports = 0;
+            Timer closer = new Timer();
+            closer.Interval = 50;
+            closer.Tick += delegate
+            {
+                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToArray())
+                {
+                    box.Close();
+                    reports++;
+                }
+            };
+            closer.Start();
+            StartTaskList();
+
+            FormTaskSetting form;
+            try
+            {
+                Click(Button(PanelOf("Old"), "btnEdit"));
+                form = OpenForm<FormTaskSetting>();
+                Assert.AreEqual(2, reports);
+                Call(form, "lvAppData_DragDrop", null, Drop(DataFormats.FileDrop, new[] { Path.GetTempPath(), notes }));
+                Call(form, "pictureBox1_DragDrop", null, Drop(DataFormats.FileDrop, new[] { notes }));
+            }
+            finally
+            {
+                closer.Dispose();
+            }
+            Assert.AreEqual(4, reports);
+            Assert.AreEqual(1, Field<ListView>(form, "lvAppData").Items.Count);
+            Field<Button>(form, "btnOK").PerformClick();
+
+            Task tk = LoadTask(TaskFiles().Single());
+            Assert.AreEqual(new[] { notes }, tk.Activities.Items.Where(a => a.Type == ActivityType.File).Select(a => a.Path).ToArray());
+            Assert.IsEmpty(tk.Activities.Items.OfType<Desktop>().Single().Wallpaper);
         }
     }
 }
