@@ -533,6 +533,11 @@ namespace rennolix
         /// <param name="filter">taskdate type</param>
         private void AddTaskPanels(int filter)
         {
+            // The panels of the last view are disposed, which also takes them off the container.
+            foreach (TaskListPanel old in _current_task_panels)
+            {
+                old.Dispose();
+            }
             _task_container.Controls.Clear();
             _current_task_panels.Clear();
 
@@ -592,6 +597,7 @@ namespace rennolix
                 _current_task_panels.AddFirst(tlp);
 
                 ToolTip tip = new ToolTip();
+                tlp.Disposed += delegate { tip.Dispose(); };
                 // The task id is read as a Windows file time, so the tooltip shows the local date
                 // that value encodes. DateTime.FromFileTime throws for a negative id or one past
                 // its range.
@@ -681,6 +687,8 @@ namespace rennolix
             System.Drawing.StringFormat format = new System.Drawing.StringFormat();
             format.FormatFlags = System.Drawing.StringFormatFlags.MeasureTrailingSpaces;
             SizeF sf = g.MeasureString(lblDate.Text, this.Font, 500, format);
+            format.Dispose();
+            g.Dispose();
             // The cast happens before the division. For example, a measured width of 61.7 gives 61
             // / 2 = 30.
             int w = (int)sf.Width / 2;

@@ -242,5 +242,17 @@ namespace rennolix
                 if (TaskIsStarred != null) TaskIsStarred(sender, new TaskPanelEventArgs(_task));
             }
         }
+
+        /// <summary>
+        /// The tooltip is no child control, so it is disposed here with the panel.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _tip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -32,8 +32,10 @@ namespace rennolix.Tests
             StartTaskList();
 
             Assert.AreEqual(new[] { "Today ready", "Today done" }, PanelNames());
+            TaskListPanel[] shown = Panels();
             PlanItem(0).PerformClick();
             Assert.AreEqual(new[] { "Tomorrow" }, PanelNames());
+            Assert.IsTrue(shown.All(p => p.IsDisposed));
             PlanItem(1).PerformClick();
             Assert.AreEqual(new[] { "In four days" }, PanelNames());
             PlanItem(2).PerformClick();
