@@ -223,7 +223,7 @@ namespace rennolix
         /// </summary>
         public void Refresh()
         {
-            _instance.Refresh();
+            Initizale();
         }
     }
 }

@@ -155,14 +155,15 @@ namespace rennolix
                 SetForegroundWindow(m_hWnd);
             }
 
-            // A minimized window needs SW_RESTORE. SW_SHOWNORMAL is used otherwise.
+            // A minimized window needs SW_RESTORE. Otherwise a maximized window is shown with
+            // SW_SHOWMAXIMIZED, so it stays maximized, and any other with SW_SHOWNORMAL.
             if (IsIconic(m_hWnd))
             {
                 ShowWindowAsync(m_hWnd, SW_RESTORE);
             }
             else
             {
-                ShowWindowAsync(m_hWnd, SW_SHOWNORMAL);
+                ShowWindowAsync(m_hWnd, IsZoomed(m_hWnd) ? SW_SHOWMAXIMIZED : SW_SHOWNORMAL);
             }
         }
         public override int Type
