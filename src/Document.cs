@@ -12,7 +12,7 @@ namespace rennolix
         /// </summary>
         public override int Type
         {
-            get { return 2; }
+            get { return ActivityType.Document; }
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ClassLibrary.IO;
+using rennolix.Constants;
 using SKGL;
 
 namespace rennolix
@@ -36,8 +37,7 @@ namespace rennolix
         private Panel _task_container = new Panel();
 
         /// <summary>
-        /// This holds a view code: 1008 today, 1009 tomorrow, 1010 yesterday, 1011 last seven days,
-        /// 1012 no date, 1013 next seven days.
+        /// This holds the view's start-date code, one of the TaskConstant START_ values.
         /// </summary>
         private int _current_panel;
         private int _pre_compeleted_task_top;
@@ -45,7 +45,7 @@ namespace rennolix
         /// <summary>
         /// 1 is the start order, shown with the up arrow.
         /// </summary>
-        private int _task_order_by = 1;
+        private int _task_order_by = TaskConstant.ORDER_BY_DESCENDING;
         private int _pre_task_order_by;
         private bool _is_icon_hotkeys_registried;
         private bool _is_win_hotkeys_registried;
@@ -239,48 +239,48 @@ namespace rennolix
             switch (dd.Name)
             {
                 case "tomorrowToolStripMenuItem":
-                    _current_panel = 1009;
+                    _current_panel = TaskConstant.START_DATE_TOM;
                     tsbPlan.Image = rennolix.Properties.Resources.sdate;
                     tsbHistory.Image = rennolix.Properties.Resources.usdate;
                     // The hidden lblCurrentPanel holds the same view code as _current_panel.
                     // PerformWhichButtonToClick reads the label and tsbSuqence_Click reads the
                     // field, so both must be set together.
-                    lblCurrentPanel.Text = 1009.ToString();
+                    lblCurrentPanel.Text = TaskConstant.START_DATE_TOM.ToString();
                     lblDate.ToolTipText = System.DateTime.Today.AddDays(1).ToShortDateString();
                     InitizaleTomorrowTaskPanels(); 
                     break;
                 case "next7DaysToolStripMenuItem":
-                    _current_panel = 1013;
+                    _current_panel = TaskConstant.START_NEXT_7_DAYS;
                     tsbPlan.Image = rennolix.Properties.Resources.sdate; 
                     tsbHistory.Image = rennolix.Properties.Resources.usdate;
-                    lblCurrentPanel.Text = 1013.ToString();
+                    lblCurrentPanel.Text = TaskConstant.START_NEXT_7_DAYS.ToString();
                     // The range covers today through today + 7, which is eight calendar dates.
                     lblDate.ToolTipText = System.DateTime.Today.ToShortDateString() + "-" + System.DateTime.Today.AddDays(7).ToShortDateString();
                     InitizaleNextSevenDayTaskPanels();
                     break;
                 case "noDateToolStripMenuItem":
-                    _current_panel = 1012;
+                    _current_panel = TaskConstant.START_NO_DATE;
                     tsbPlan.Image = rennolix.Properties.Resources.sdate;
                     tsbHistory.Image = rennolix.Properties.Resources.usdate;
-                    lblCurrentPanel.Text = 1012.ToString();
+                    lblCurrentPanel.Text = TaskConstant.START_NO_DATE.ToString();
                     // Shows the date of DateTime.MaxValue (31 Dec 9999) in the current culture's
                     // short format.
                     lblDate.ToolTipText = System.DateTime.MaxValue.ToShortDateString();
                     InitizaleNoDateTaskPanels();
                     break;
                 case "yesterdayToolStripMenuItem":
-                    _current_panel = 1010;
+                    _current_panel = TaskConstant.START_DATE_YESTERDAY;
                     tsbPlan.Image = rennolix.Properties.Resources.usdate;
                     tsbHistory.Image = rennolix.Properties.Resources.sdate;
-                    lblCurrentPanel.Text = 1010.ToString();
+                    lblCurrentPanel.Text = TaskConstant.START_DATE_YESTERDAY.ToString();
                     lblDate.ToolTipText = System.DateTime.Today.AddDays(-1).ToShortDateString();
                     InitizaleYesterdayTaskPanels();
                     break;
                 case "last7DaysToolStripMenuItem":
-                    _current_panel = 1011;
+                    _current_panel = TaskConstant.START_LATEST_SEVEN_DAYS;
                     tsbPlan.Image = rennolix.Properties.Resources.usdate; 
                     tsbHistory.Image = rennolix.Properties.Resources.sdate;
-                    lblCurrentPanel.Text = 1011.ToString();
+                    lblCurrentPanel.Text = TaskConstant.START_LATEST_SEVEN_DAYS.ToString();
                     // The range covers today - 7 through today.
                     lblDate.ToolTipText = System.DateTime.Today.AddDays(-7).ToShortDateString() + "-" + System.DateTime.Today.ToShortDateString();
                     InitizaleLastSevenDayTaskPanels();
@@ -291,12 +291,12 @@ namespace rennolix
 
         private void tsbToday_Click(object sender, EventArgs e)
         {
-            _current_panel = 1008;
+            _current_panel = TaskConstant.START_DATE_TODAY;
             tsbToday.Image = rennolix.Properties.Resources.sdate;
             tsbPlan.Image = tsbHistory.Image = rennolix.Properties.Resources.usdate;
             lblDate.Text = MyResourceManager.getInstance("rennolix").getString("today_button_tooltip");
             lblDate.ToolTipText = System.DateTime.Today.ToShortDateString();
-            lblCurrentPanel.Text = 1008.ToString();
+            lblCurrentPanel.Text = TaskConstant.START_DATE_TODAY.ToString();
             InitizaleTodayTaskPanels();
         }
 
@@ -487,13 +487,13 @@ namespace rennolix
             // default Top and moves neither cursor.
             switch (tk.Status)
             {
-                case 1:// on ready
+                case TaskConstant.STATUS_READY:
                     tlp.Top = _pre_ready_task_top;
                     tlp.setBackImage(rennolix.Properties.Resources.tkback, ImageLayout.Stretch);
                     _pre_ready_task_top = tlp.Top + tlp.Height + 1;
                     _pre_compeleted_task_top = tlp.Top + tlp.Height + 50;
                     break;
-                case 2:// completed
+                case TaskConstant.STATUS_DONE:
                     tlp.setFocusedButtonDisable();
                     tlp.setDoneButtonDisable();
                     tlp.setDoneLableEnable();
@@ -516,7 +516,7 @@ namespace rennolix
 
         private void tlp_TaskIsUnchecked(object sender, TaskPanelEventArgs e)
         {
-            e.task.Status = 1;
+            e.task.Status = TaskConstant.STATUS_READY;
             e.task.Save();
 
             PerformWhichButtonToClick(e.task);
@@ -550,41 +550,41 @@ namespace rennolix
 
                 switch(filter)
                 {
-                    case 1008:// today
-                        if (tk.Status == 1)
+                    case TaskConstant.START_DATE_TODAY:
+                        if (tk.Status == TaskConstant.STATUS_READY)
                             tlp.setStarredImage(tk.Starred);
-                        else if (tk.Status == 2)
+                        else if (tk.Status == TaskConstant.STATUS_DONE)
                         {
                             tlp.setCheckedImage2();
                             tlp.setLableFontGray();
                             tlp.setEditButtonHidden();                            
                         }
                         break;
-                    case 1009:// tomorrow
-                    case 1013:// next 7 days
-                    case 1012:// no date
+                    case TaskConstant.START_DATE_TOM:
+                    case TaskConstant.START_NEXT_7_DAYS:
+                    case TaskConstant.START_NO_DATE:
                         tlp.setStarredImage(tk.Starred);
                         tlp.setFocusedButtonDisable();
                         break;
-                    case 1010:// yesterday
-                        if (tk.Status == 1)
+                    case TaskConstant.START_DATE_YESTERDAY:
+                        if (tk.Status == TaskConstant.STATUS_READY)
                         {
                             tlp.setAlertImage();
                         }
-                        else if (tk.Status == 2)
+                        else if (tk.Status == TaskConstant.STATUS_DONE)
                         {
                             tlp.setCheckedImage2();
                             tlp.setLableFontGray();
                             tlp.setEditButtonHidden();
                         }
                         break;
-                    case 1011:// hisroty
-                        if (tk.Status == 1)
+                    case TaskConstant.START_LATEST_SEVEN_DAYS:
+                        if (tk.Status == TaskConstant.STATUS_READY)
                         {
                             tlp.setAlertImage();
                             tlp.setFocusedButtonDisable();
                         }
-                        else if (tk.Status == 2)
+                        else if (tk.Status == TaskConstant.STATUS_DONE)
                         {
                             tlp.setCheckedImage2();
                             tlp.setLableFontGray();
@@ -638,42 +638,42 @@ namespace rennolix
             // Initizale code and the view code pass as pairs: 3022 with 1008 here, 3023 with 1009,
             // 3024 with 1010, 3025 with 1011, 3027 with 1013, and 3026 with 1012.
             Tasks.Initizale(3022, _task_order_by);
-            AddTaskPanels(1008);
+            AddTaskPanels(TaskConstant.START_DATE_TODAY);
             AdjustLabelDatePosition();
         }
 
         private void InitizaleTomorrowTaskPanels()
         {
             Tasks.Initizale(3023, _task_order_by);
-            AddTaskPanels(1009);
+            AddTaskPanels(TaskConstant.START_DATE_TOM);
             AdjustLabelDatePosition();
         }
 
         private void InitizaleYesterdayTaskPanels()
         {
             Tasks.Initizale(3024, _task_order_by);
-            AddTaskPanels(1010);
+            AddTaskPanels(TaskConstant.START_DATE_YESTERDAY);
             AdjustLabelDatePosition();
         }
 
         private void InitizaleLastSevenDayTaskPanels()
         {
             Tasks.Initizale(3025, _task_order_by);
-            AddTaskPanels(1011);
+            AddTaskPanels(TaskConstant.START_LATEST_SEVEN_DAYS);
             AdjustLabelDatePosition();
         }
 
         private void InitizaleNextSevenDayTaskPanels()
         {
             Tasks.Initizale(3027, _task_order_by);
-            AddTaskPanels(1013);
+            AddTaskPanels(TaskConstant.START_NEXT_7_DAYS);
             AdjustLabelDatePosition();
         }
 
         private void InitizaleNoDateTaskPanels()
         {
             Tasks.Initizale(3026, _task_order_by);
-            AddTaskPanels(1012);
+            AddTaskPanels(TaskConstant.START_NO_DATE);
             AdjustLabelDatePosition();
         }
 
@@ -717,16 +717,16 @@ namespace rennolix
 
             switch (taskdate)
             {
-                case 1010:
+                case TaskConstant.START_DATE_YESTERDAY:
                     InitizaleYesterdayTaskPanels();
                     break;
-                case 1009:
+                case TaskConstant.START_DATE_TOM:
                     InitizaleTomorrowTaskPanels();
                     break;
-                case 1008:
+                case TaskConstant.START_DATE_TODAY:
                     InitizaleTodayTaskPanels();
                     break;
-                case 1011:
+                case TaskConstant.START_LATEST_SEVEN_DAYS:
                     InitizaleLastSevenDayTaskPanels();
                     break;
             }
@@ -759,13 +759,13 @@ namespace rennolix
             {
                 switch (act.Type)
                 {
-                    case 0:
+                    case ActivityType.File:
                         act.Open();
                         break;
-                    case 6:// desktop
+                    case ActivityType.Desktop:
                         // The cast requires a Type 6 activity to be a Desktop, and Type 1 and 5
                         // likewise a Window and a Website. A mismatch throws.
-                        _selected_desk = (Desktop)act as Desktop;
+                        _selected_desk = (Desktop)act;
                         // An empty wallpaper path leaves the current wallpaper unchanged.
                         if (_selected_desk.Wallpaper.Length > 0)
                         {
@@ -790,12 +790,12 @@ namespace rennolix
                             }
                         }
                         break;
-                    case 5:// website
-                        Website web = (Website)act as Website;
+                    case ActivityType.Website:
+                        Website web = (Website)act;
                         web.Open();
                         break;
-                    case 1:// window
-                        Window win = (Window)act as Window;
+                    case ActivityType.Window:
+                        Window win = (Window)act;
                         win.Hide();
                         if (!_is_win_hotkeys_registried)
                         {
@@ -855,7 +855,7 @@ namespace rennolix
             if (IsDone)
             {
                 // Status 2 is completed and 1 is ready, the same values AddTaskPanel lays out.
-                e.task.Status = 2;
+                e.task.Status = TaskConstant.STATUS_DONE;
                 e.task.Save();
 
                 PerformWhichButtonToClick(e.task);                
@@ -905,17 +905,17 @@ namespace rennolix
         private void PerformWhichButtonToClick(Task tk)
         {
             // trigger current panel to show the change
-            if (lblCurrentPanel.Text.Equals(1008.ToString()))
+            if (lblCurrentPanel.Text.Equals(TaskConstant.START_DATE_TODAY.ToString()))
                 tsbToday.PerformClick();
-            else if(lblCurrentPanel.Text.Equals(1009.ToString()))
+            else if(lblCurrentPanel.Text.Equals(TaskConstant.START_DATE_TOM.ToString()))
                 this.tsbPlan.DropDown.Items[0].PerformClick();
-            else if(lblCurrentPanel.Text.Equals(1013.ToString()))
+            else if(lblCurrentPanel.Text.Equals(TaskConstant.START_NEXT_7_DAYS.ToString()))
                 this.tsbPlan.DropDown.Items[1].PerformClick();
-            else if(lblCurrentPanel.Text.Equals(1012.ToString()))
+            else if(lblCurrentPanel.Text.Equals(TaskConstant.START_NO_DATE.ToString()))
                 this.tsbPlan.DropDown.Items[2].PerformClick();
-            else if(lblCurrentPanel.Text.Equals(1010.ToString()))
+            else if(lblCurrentPanel.Text.Equals(TaskConstant.START_DATE_YESTERDAY.ToString()))
                 this.tsbHistory.DropDown.Items[0].PerformClick();
-            else if (lblCurrentPanel.Text.Equals(1011.ToString()))
+            else if (lblCurrentPanel.Text.Equals(TaskConstant.START_LATEST_SEVEN_DAYS.ToString()))
                 this.tsbHistory.DropDown.Items[1].PerformClick();
         }
       
@@ -924,7 +924,7 @@ namespace rennolix
             if (_ft != null)
                 _ft.AcceptButton.PerformClick();
 
-            e.task.Status = 2;
+            e.task.Status = TaskConstant.STATUS_DONE;
             e.task.Spent = _spent;
             e.task.Save();
 
@@ -1028,14 +1028,14 @@ namespace rennolix
 
             // Any value other than 0 switches to 0, and 0 switches to 1. The start value 1 matches
             // the up-arrow image set in the constructor.
-            if (_pre_task_order_by == 0)
+            if (_pre_task_order_by == TaskConstant.ORDER_BY_ASCENDING)
             {
-                _task_order_by = 1;
+                _task_order_by = TaskConstant.ORDER_BY_DESCENDING;
                 tsbSuqence.Image = rennolix.Properties.Resources.arrow_up;
             }
             else
             {
-                _task_order_by = 0;
+                _task_order_by = TaskConstant.ORDER_BY_ASCENDING;
                 tsbSuqence.Image = rennolix.Properties.Resources.arrow_down;
             }
 
@@ -1043,22 +1043,22 @@ namespace rennolix
             // _current_panel is 0 and nothing reloads.
             switch (_current_panel)
             {
-                case 1008:
+                case TaskConstant.START_DATE_TODAY:
                     InitizaleTodayTaskPanels();
                     break;
-                case 1009:
+                case TaskConstant.START_DATE_TOM:
                     InitizaleTomorrowTaskPanels();
                     break;
-                case 1010:
+                case TaskConstant.START_DATE_YESTERDAY:
                     InitizaleYesterdayTaskPanels();
                     break;
-                case 1011:
+                case TaskConstant.START_LATEST_SEVEN_DAYS:
                     InitizaleLastSevenDayTaskPanels();
                     break;
-                case 1013:
+                case TaskConstant.START_NEXT_7_DAYS:
                     InitizaleNextSevenDayTaskPanels();
                     break;
-                case 1012:
+                case TaskConstant.START_NO_DATE:
                     InitizaleNoDateTaskPanels();
                     break;
             }

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Security.Policy;
+using rennolix.Constants;
 
 namespace rennolix
 {
@@ -52,14 +53,14 @@ namespace rennolix
             _task = new Task();        
             // Keys are the numeric type codes saved in Task.Type, and values are the shown names.
             // The list order sets the drop-down order, not the code order.
-            _type_list.Add(new DictionaryEntry(1002, MyResourceManager.getInstance("rennolix").getString("task_type_desgin")));
-            _type_list.Add(new DictionaryEntry(1006, MyResourceManager.getInstance("rennolix").getString("task_type_email")));
-            _type_list.Add(new DictionaryEntry(1004, MyResourceManager.getInstance("rennolix").getString("task_type_game")));
-            _type_list.Add(new DictionaryEntry(1003, MyResourceManager.getInstance("rennolix").getString("task_type_program")));
-            _type_list.Add(new DictionaryEntry(1000, MyResourceManager.getInstance("rennolix").getString("task_type_study")));
-            _type_list.Add(new DictionaryEntry(1001, MyResourceManager.getInstance("rennolix").getString("task_type_write")));
-            _type_list.Add(new DictionaryEntry(1005, MyResourceManager.getInstance("rennolix").getString("task_type_rest")));
-            _type_list.Add(new DictionaryEntry(1007, MyResourceManager.getInstance("rennolix").getString("task_type_others")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_DESIN, MyResourceManager.getInstance("rennolix").getString("task_type_desgin")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_EMAIL, MyResourceManager.getInstance("rennolix").getString("task_type_email")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_PLAYING_GAME, MyResourceManager.getInstance("rennolix").getString("task_type_game")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_PROGARM, MyResourceManager.getInstance("rennolix").getString("task_type_program")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_STUDY, MyResourceManager.getInstance("rennolix").getString("task_type_study")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_WRITE, MyResourceManager.getInstance("rennolix").getString("task_type_write")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_HAVING_BREAKING, MyResourceManager.getInstance("rennolix").getString("task_type_rest")));
+            _type_list.Add(new DictionaryEntry(TaskConstant.TYPE_SOMETHING_ELSE, MyResourceManager.getInstance("rennolix").getString("task_type_others")));
             
             // A drop-down list allows no free text, so SelectedValue is always one of the codes
             // above.

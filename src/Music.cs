@@ -13,7 +13,7 @@ namespace rennolix
 
         public override int Type
         {
-            get { return 3; }
+            get { return ActivityType.Music; }
         }
     }
 }

@@ -27,9 +27,9 @@ namespace rennolix
         private Tags _tags;
         private string _local_path = string.Empty;
         private string _name = string.Empty;
-        private int _type = 1003;
-        private int _duration = 1500;
-        private int _status = 1;
+        private int _type = TaskConstant.TYPE_PROGARM;
+        private int _duration = TaskConstant.DEFAULT_DURATION;
+        private int _status = TaskConstant.STATUS_READY;
         private string _file_name = string.Empty;
         #endregion
 
@@ -171,30 +171,30 @@ namespace rennolix
             if (DateTime.FromFileTime(this._id).ToShortDateString().Equals(
                 DateTime.Now.ToShortDateString()))
             {
-                this._start_date = 1008;
+                this._start_date = TaskConstant.START_DATE_TODAY;
             }
             else if(DateTime.FromFileTime(this._id).ToShortDateString().Equals(
                 DateTime.Now.AddDays(1).ToShortDateString()))
             {
-                this._start_date = 1009;
+                this._start_date = TaskConstant.START_DATE_TOM;
             }
             else if(DateTime.FromFileTime(this._id).ToShortDateString().Equals(
                 DateTime.MaxValue.ToShortDateString()))
             {
-                this._start_date = 1012;
+                this._start_date = TaskConstant.START_NO_DATE;
             }
             else if (t1.Days < -1 && t1.Days >= -7)
             {
-                this._start_date = 1013;
+                this._start_date = TaskConstant.START_NEXT_7_DAYS;
             }
             else if (DateTime.FromFileTime(this._id).ToShortDateString().Equals(
                 DateTime.Now.AddDays(-1).ToShortDateString()))
             {
-                this._start_date = 1010;
+                this._start_date = TaskConstant.START_DATE_YESTERDAY;
             }
             else if (t2.Days > 0 && t2.Days <= 7)
             {
-                this._start_date = 1011;
+                this._start_date = TaskConstant.START_LATEST_SEVEN_DAYS;
             }
         }
     }

@@ -1,5 +1,6 @@
 using ClassLibrary;
 using ClassLibrary.IO;
+using rennolix.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,11 +73,11 @@ namespace rennolix
                 // Status 1 tasks go to the front and status 2 tasks to the back; any other status
                 // is left out. The front insertions reverse file order, so files A and B with
                 // status 1 end up as B, A.
-                if (tk.Status == 1)
+                if (tk.Status == TaskConstant.STATUS_READY)
                 {
                     _instance.AddFirst(tk);
                 }
-                else if (tk.Status == 2)
+                else if (tk.Status == TaskConstant.STATUS_DONE)
                 {
                     _instance.AddLast(tk);
                 }
@@ -118,55 +119,55 @@ namespace rennolix
                 switch (filter)
                 {
                     case 3022:
-                        if (tk.StartDate == 1008)
+                        if (tk.StartDate == TaskConstant.START_DATE_TODAY)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 4023:
-                        if (tk.StartDate == 1008 && tk.Status == 2)
+                        if (tk.StartDate == TaskConstant.START_DATE_TODAY && tk.Status == TaskConstant.STATUS_DONE)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 3023:
-                        if (tk.StartDate == 1009)
+                        if (tk.StartDate == TaskConstant.START_DATE_TOM)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 3024:
-                        if (tk.StartDate == 1010)
+                        if (tk.StartDate == TaskConstant.START_DATE_YESTERDAY)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 3025:
-                        if (tk.StartDate == 1011)
+                        if (tk.StartDate == TaskConstant.START_LATEST_SEVEN_DAYS)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 3026:
-                        if (tk.StartDate == 1012)
+                        if (tk.StartDate == TaskConstant.START_NO_DATE)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 3027:
-                        if (tk.StartDate == 1013)
+                        if (tk.StartDate == TaskConstant.START_NEXT_7_DAYS)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 5024:
-                        if (tk.StartDate == 1008 && tk.Status == 1 && tk.Starred)
+                        if (tk.StartDate == TaskConstant.START_DATE_TODAY && tk.Status == TaskConstant.STATUS_READY && tk.Starred)
                         {
                             list.Add(tk.Id, tk);
                         }
                         break;
                     case 5028:
-                        if (tk.StartDate == 1012 && tk.Starred)
+                        if (tk.StartDate == TaskConstant.START_NO_DATE && tk.Starred)
                         {
                             list.Add(tk.Id, tk);
                         }
@@ -180,7 +181,7 @@ namespace rennolix
                         select pair;
 
             // Any orderBy other than 1 keeps ascending Id order.
-            if (orderBy == 1)
+            if (orderBy == TaskConstant.ORDER_BY_DESCENDING)
             {
                 //通过任务Id降序排列
                 items = from pair in list
@@ -194,11 +195,11 @@ namespace rennolix
                 // Same grouping as the unfiltered load: AddFirst reverses the chosen order for
                 // status 1 tasks, while status 2 tasks keep it. For example, with ascending Ids 1,
                 // 2 and 3 all at status 1, the list reads 3, 2, 1.
-                if (item.Value.Status == 1)
+                if (item.Value.Status == TaskConstant.STATUS_READY)
                 {
                     _instance.AddFirst(item.Value);
                 }
-                else if (item.Value.Status == 2)
+                else if (item.Value.Status == TaskConstant.STATUS_DONE)
                 {
                     _instance.AddLast(item.Value);
                 }

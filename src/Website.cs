@@ -24,7 +24,7 @@ namespace rennolix
         {
             // A fixed type code that tells website activities apart from the other Activity
             // subclasses.
-            get { return 5; }
+            get { return ActivityType.Website; }
         }
 
         public override void Open()

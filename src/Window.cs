@@ -168,7 +168,7 @@ namespace rennolix
         }
         public override int Type
         {
-            get { return 1; }
+            get { return ActivityType.Window; }
         }
         /// <summary>
         /// Tries three sources in turn: the small icon by WM_GETICON, the class small icon, then
