@@ -780,12 +780,10 @@ namespace rennolix
                             
                             if (!_is_icon_hotkeys_registried)
                             {
-                                // Enum.Parse maps the modifier name onto KeyFlags, so the option's
-                                // modifier names must exist in KeyFlags, or this throws. The flag
-                                // means both keys are registered at most once per focus session,
-                                // with the hotkeys the options hold when it starts.
-                                _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)Enum.Parse(typeof(ClassLibrary.HotkeyUtilities.KeyFlags), _option.HotkeyForHidingIcon.Modifiers.ToString()), _option.HotkeyForHidingIcon.MyHotkey);
-                                _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)Enum.Parse(typeof(ClassLibrary.HotkeyUtilities.KeyFlags), _option.HotkeyForShowingIcon.Modifiers.ToString()), _option.HotkeyForShowingIcon.MyHotkey);
+                                // The flag means both keys are registered at most once per focus
+                                // session, with the hotkeys the options hold when it starts.
+                                _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)_option.HotkeyForHidingIcon.Modifiers, _option.HotkeyForHidingIcon.MyHotkey);
+                                _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)_option.HotkeyForShowingIcon.Modifiers, _option.HotkeyForShowingIcon.MyHotkey);
                                 _is_icon_hotkeys_registried = true;
                             }
                         }
@@ -799,8 +797,8 @@ namespace rennolix
                         win.Hide();
                         if (!_is_win_hotkeys_registried)
                         {
-                            _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)Enum.Parse(typeof(ClassLibrary.HotkeyUtilities.KeyFlags), _option.HotkeyForHidingUnrelatedApp.Modifiers.ToString()), _option.HotkeyForHidingUnrelatedApp.MyHotkey);
-                            _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)Enum.Parse(typeof(ClassLibrary.HotkeyUtilities.KeyFlags), _option.HotkeyForShowingUnrelatedApp.Modifiers.ToString()), _option.HotkeyForShowingUnrelatedApp.MyHotkey);
+                            _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)_option.HotkeyForHidingUnrelatedApp.Modifiers, _option.HotkeyForHidingUnrelatedApp.MyHotkey);
+                            _hotkeys.RegisterHotkey((ClassLibrary.HotkeyUtilities.KeyFlags)_option.HotkeyForShowingUnrelatedApp.Modifiers, _option.HotkeyForShowingUnrelatedApp.MyHotkey);
                             _is_win_hotkeys_registried = true;
                         }
 

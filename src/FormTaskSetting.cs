@@ -597,10 +597,9 @@ namespace rennolix
             }
             else if (rdCustomzie.Checked)
             {
-                DateTime dt1 = picker.Value;
                 // Only the date is taken from the picker; the time of day comes from the moment of
                 // saving.
-                String time = dt1.ToShortDateString() + " " + dt.ToLongTimeString();
+                String time = picker.Value.ToShortDateString() + " " + dt.ToLongTimeString();
                 _task.Id = DateTime.Parse(time).ToFileTime();  
             }
            

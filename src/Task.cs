@@ -164,7 +164,6 @@ namespace rennolix
             // Id. For example, an Id three days ahead gives t1.Days of -3, which lands in the
             // -7..-2 branch.
             TimeSpan t1 = DateTime.Today.Subtract(DateTime.FromFileTime(this._id));
-            TimeSpan t2 = DateTime.Today.Subtract(DateTime.FromFileTime(this._id));
             // The order of the checks matters. Exact today, tomorrow and DateTime.MaxValue dates
             // are matched first, so the ranges below never see them. If no branch matches,
             // _start_date keeps its earlier value.
@@ -192,7 +191,7 @@ namespace rennolix
             {
                 this._start_date = TaskConstant.START_DATE_YESTERDAY;
             }
-            else if (t2.Days > 0 && t2.Days <= 7)
+            else if (t1.Days > 0 && t1.Days <= 7)
             {
                 this._start_date = TaskConstant.START_LATEST_SEVEN_DAYS;
             }

@@ -14,7 +14,7 @@ namespace ClassLibrary
     public class HotkeyUtilities : IMessageFilter
     {
         /// <summary>
-        /// Without [Flags], so a combination prints as its number, as SystemConstant parses it.
+        /// The modifier keys of a hotkey, with the values RegisterHotKey takes.
         /// </summary>
         public enum KeyFlags
         {

@@ -17,9 +17,9 @@ namespace rennolix.Constants
         public const string SUPPORT_PAGE_URL = "http://www.taskapp.example/user-guide/supervisor.html";
 
         /// <summary>
-        /// Control plus Shift, computed at startup, which is why this is static rather than const.
+        /// Control plus Shift.
         /// </summary>
-        public static int DEFAULT_HOTKEY_MODIFIERS = Int32.Parse((HotkeyUtilities.KeyFlags.CONTROL | HotkeyUtilities.KeyFlags.SHIFT).ToString());
+        public static int DEFAULT_HOTKEY_MODIFIERS = (int)(HotkeyUtilities.KeyFlags.CONTROL | HotkeyUtilities.KeyFlags.SHIFT);
         public const string KEY_FILE = "key.txt";
         public const string ORDER_ID_FILE = "order_id.txt";
         /// <summary>
