@@ -66,7 +66,7 @@ namespace rennolix
             this.tsbAddTask.Name = "tsbAddTask";
             this.tsbAddTask.Size = new System.Drawing.Size(23, 22);
             this.tsbAddTask.Text = "tsbAddTask";
-            this.tsbAddTask.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsbAddTask.Click += new System.EventHandler(this.tsbAddTask_Click);
             // 
             // tsbViewReport
             // 
@@ -76,7 +76,7 @@ namespace rennolix
             this.tsbViewReport.Name = "tsbViewReport";
             this.tsbViewReport.Size = new System.Drawing.Size(23, 22);
             this.tsbViewReport.Text = "tsbViewReport";
-            this.tsbViewReport.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.tsbViewReport.Click += new System.EventHandler(this.tsbViewReport_Click);
             // 
             // tsbSetOption
             // 
@@ -86,7 +86,7 @@ namespace rennolix
             this.tsbSetOption.Name = "tsbSetOption";
             this.tsbSetOption.Size = new System.Drawing.Size(23, 25);
             this.tsbSetOption.Text = "tsbSetOption";
-            this.tsbSetOption.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.tsbSetOption.Click += new System.EventHandler(this.tsbSetOption_Click);
             // 
             // notifyIcon1
             // 

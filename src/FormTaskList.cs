@@ -200,7 +200,7 @@ namespace rennolix
             notifyIcon1.ContextMenuStrip.Items.Add(new ToolStripSeparator());
             notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("rennolix").getString("exit_menu"), null, new EventHandler(MenuExitClicked));
 
-            notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseClick);
+            notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
             
             /******************************************************************* 
              * initizae key binding. 
@@ -415,7 +415,7 @@ namespace rennolix
                 this.Hide();
         }
 
-        private void notifyIcon1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void notifyIcon1_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // The form is shown before it leaves the minimized state. Otherwise it would return
             // hidden. SizeChanged is off meanwhile, since Mono raises it from Show while the form
@@ -555,7 +555,7 @@ namespace rennolix
                             tlp.setStarredImage(tk.Starred);
                         else if (tk.Status == TaskConstant.STATUS_DONE)
                         {
-                            tlp.setCheckedImage2();
+                            tlp.setCheckedImage();
                             tlp.setLableFontGray();
                             tlp.setEditButtonHidden();                            
                         }
@@ -573,7 +573,7 @@ namespace rennolix
                         }
                         else if (tk.Status == TaskConstant.STATUS_DONE)
                         {
-                            tlp.setCheckedImage2();
+                            tlp.setCheckedImage();
                             tlp.setLableFontGray();
                             tlp.setEditButtonHidden();
                         }
@@ -586,7 +586,7 @@ namespace rennolix
                         }
                         else if (tk.Status == TaskConstant.STATUS_DONE)
                         {
-                            tlp.setCheckedImage2();
+                            tlp.setCheckedImage();
                             tlp.setLableFontGray();
                             tlp.setEditButtonHidden();
                         }
@@ -956,7 +956,7 @@ namespace rennolix
             PerformWhichButtonToClick(args.task);
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsbAddTask_Click(object sender, EventArgs e)
         {
             if (!Application.is_task_setting_form_loaded)
             {
@@ -972,7 +972,7 @@ namespace rennolix
             Tasks.Initizale();
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void tsbSetOption_Click(object sender, EventArgs e)
         {
             if (!Application.is_option_form_loaded)
             {
@@ -1010,7 +1010,7 @@ namespace rennolix
             notifyIcon1.Dispose();
         }      
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void tsbViewReport_Click(object sender, EventArgs e)
         {
             if (!Application.is_report_form_loaded)
             {

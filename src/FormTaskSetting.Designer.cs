@@ -198,7 +198,7 @@ namespace rennolix
             this.btnRemoveFile.TabIndex = 12;
             this.btnRemoveFile.Text = "-";
             this.btnRemoveFile.UseVisualStyleBackColor = true;
-            this.btnRemoveFile.Click += new System.EventHandler(this.btnRemove_Click);
+            this.btnRemoveFile.Click += new System.EventHandler(this.btnRemoveFile_Click);
             // 
             // btnAddFile
             // 
@@ -209,7 +209,7 @@ namespace rennolix
             this.btnAddFile.TabIndex = 11;
             this.btnAddFile.Text = "+";
             this.btnAddFile.UseVisualStyleBackColor = true;
-            this.btnAddFile.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnAddFile.Click += new System.EventHandler(this.btnAddFile_Click);
             // 
             // tbpWebsites
             // 

@@ -15,7 +15,7 @@ namespace rennolix
         private ImageList _file_icons = new ImageList();
         private ImageList _website_icons = new ImageList();
         private ImageList _window_icons = new ImageList();
-        private ArrayList _window_handler_list = new ArrayList();
+        private ArrayList _window_handle_list = new ArrayList();
         private Desktop _desk = new Desktop();
 
         internal FormTaskSetting()
@@ -79,8 +79,8 @@ namespace rennolix
 
             //wallpaper tab
             picWallpaper.AllowDrop = true;
-            picWallpaper.DragEnter += new DragEventHandler(pictureBox1_DragEnter);
-            picWallpaper.DragDrop += new DragEventHandler(pictureBox1_DragDrop);
+            picWallpaper.DragEnter += new DragEventHandler(picWallpaper_DragEnter);
+            picWallpaper.DragDrop += new DragEventHandler(picWallpaper_DragDrop);
             picWallpaper.SizeMode = PictureBoxSizeMode.StretchImage;
             picWallpaper.BorderStyle = BorderStyle.FixedSingle;
 
@@ -291,7 +291,7 @@ namespace rennolix
                         case ActivityType.Window:
                             // Windows are kept only as handle strings here. They are matched and
                             // checked when the Hide Windows tab is first filled.
-                            _window_handler_list.Add(((Window)a).hWnd.ToString());                            
+                            _window_handle_list.Add(((Window)a).hWnd.ToString());                            
                             break;
                         default:                           
                             break;
@@ -318,9 +318,9 @@ namespace rennolix
                     ListViewItem item = lvWindows.Items.Add(win.Title, _window_icons.Images.Count - 1);                    
                     item.Tag = win;
                     // The item key is the handle as a string, so it compares directly with the
-                    // strings in _window_handler_list.
+                    // strings in _window_handle_list.
                     item.Name = win.hWnd.ToString();
-                    foreach (String s in _window_handler_list)
+                    foreach (String s in _window_handle_list)
                     {
                         if (item.Name.Equals(s))
                         {
@@ -350,14 +350,14 @@ namespace rennolix
             }
         }
 
-        private void pictureBox1_DragDrop(object sender, DragEventArgs e)
+        private void picWallpaper_DragDrop(object sender, DragEventArgs e)
         {
             // Only the first dropped file is used as the wallpaper.
             string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
             AddImageToPictureBox(files[0]);
         }
 
-        private void pictureBox1_DragEnter(object sender, DragEventArgs e)
+        private void picWallpaper_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
@@ -391,7 +391,7 @@ namespace rennolix
             }
         }
 
-        private void btnRemove_Click(object sender, EventArgs e)
+        private void btnRemoveFile_Click(object sender, EventArgs e)
         {
             if (lvAppData.SelectedItems.Count > 0)
             {
@@ -407,7 +407,7 @@ namespace rennolix
             }
         }
 
-        private void btnAdd_Click(object sender, EventArgs e)
+        private void btnAddFile_Click(object sender, EventArgs e)
         {
             openFileDialog1.InitialDirectory = "c:\\";
             openFileDialog1.Filter = "ALL Files (*.*)|*.*";
@@ -607,7 +607,7 @@ namespace rennolix
            
             // Showing the Hide Windows tab fills its list, so an edited task keeps the windows it
             // hides even when that tab was never opened.
-            if (lvWindows.Items.Count == 0 && _window_handler_list.Count > 0)
+            if (lvWindows.Items.Count == 0 && _window_handle_list.Count > 0)
             {
                 tabControl1.SelectedIndex = 3;
             }

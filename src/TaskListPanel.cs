@@ -125,7 +125,7 @@ namespace rennolix
             _tip.SetToolTip(_picStatus, MyResourceManager.getInstance("rennolix").getString("task_star_tooltip"));
         }
 
-        public void setCheckedImage2()
+        public void setCheckedImage()
         {
             _picStatus.Image = Properties.Resources.check;
             _is_check_shown = true;

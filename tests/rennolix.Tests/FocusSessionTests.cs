@@ -132,7 +132,7 @@ namespace rennolix.Tests
         {
             Click(Button(StartWithTask(), "btnFocus"));
             Assert.IsFalse(TaskList.Visible);
-            Call(TaskList, "notifyIcon1_MouseClick", null, null);
+            Call(TaskList, "notifyIcon1_MouseDoubleClick", null, null);
             Assert.IsTrue(TaskList.Visible);
 
             int before = LogLines("USER32_STUB_LOG").Length;

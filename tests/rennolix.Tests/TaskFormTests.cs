@@ -45,7 +45,7 @@ namespace rennolix.Tests
                 url.Text = text;
                 Field<Button>(form, "btnAddURL").PerformClick();
             }
-            Call(form, "pictureBox1_DragDrop", null, Drop(DataFormats.FileDrop, new[] { wallpaper }));
+            Call(form, "picWallpaper_DragDrop", null, Drop(DataFormats.FileDrop, new[] { wallpaper }));
             Field<CheckBox>(form, "chkHideDeskIcon").Checked = true;
             tabs.SelectedIndex = 3;
             ListView windows = Field<ListView>(form, "lvWindows");
@@ -174,7 +174,7 @@ namespace rennolix.Tests
                 form = OpenForm<FormTaskSetting>();
                 Assert.AreEqual(2, reports);
                 Call(form, "lvAppData_DragDrop", null, Drop(DataFormats.FileDrop, new[] { Path.GetTempPath(), notes }));
-                Call(form, "pictureBox1_DragDrop", null, Drop(DataFormats.FileDrop, new[] { notes }));
+                Call(form, "picWallpaper_DragDrop", null, Drop(DataFormats.FileDrop, new[] { notes }));
             }
             finally
             {
