@@ -32,12 +32,12 @@ namespace rennolix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormTaskSetting));
             this.lvAppData = new System.Windows.Forms.ListView();
             this.chkHideDeskIcon = new System.Windows.Forms.CheckBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblDuration = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
             this.rdToday = new System.Windows.Forms.RadioButton();
             this.cmbType = new System.Windows.Forms.ComboBox();
             this.numDucration = new System.Windows.Forms.NumericUpDown();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblMinutes = new System.Windows.Forms.Label();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tbpApps = new System.Windows.Forms.TabPage();
             this.btnRemoveFile = new System.Windows.Forms.Button();
@@ -95,15 +95,15 @@ namespace rennolix
             this.chkHideDeskIcon.UseVisualStyleBackColor = true;
             this.chkHideDeskIcon.CheckedChanged += new System.EventHandler(this.chkHideDeskIcon_CheckStateChanged);
             // 
-            // label1
+            // lblDuration
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
-            this.label1.Location = new System.Drawing.Point(8, 448);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(53, 15);
-            this.label1.TabIndex = 4;
-            this.label1.Text = "Duration";
+            this.lblDuration.AutoSize = true;
+            this.lblDuration.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
+            this.lblDuration.Location = new System.Drawing.Point(8, 448);
+            this.lblDuration.Name = "lblDuration";
+            this.lblDuration.Size = new System.Drawing.Size(53, 15);
+            this.lblDuration.TabIndex = 4;
+            this.lblDuration.Text = "Duration";
             // 
             // txtName
             // 
@@ -151,15 +151,15 @@ namespace rennolix
             this.numDucration.Size = new System.Drawing.Size(146, 23);
             this.numDucration.TabIndex = 12;
             // 
-            // label2
+            // lblMinutes
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
-            this.label2.Location = new System.Drawing.Point(163, 476);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(50, 15);
-            this.label2.TabIndex = 13;
-            this.label2.Text = "Minutes";
+            this.lblMinutes.AutoSize = true;
+            this.lblMinutes.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
+            this.lblMinutes.Location = new System.Drawing.Point(163, 476);
+            this.lblMinutes.Name = "lblMinutes";
+            this.lblMinutes.Size = new System.Drawing.Size(50, 15);
+            this.lblMinutes.TabIndex = 13;
+            this.lblMinutes.Text = "Minutes";
             // 
             // tabControl1
             // 
@@ -451,12 +451,12 @@ namespace rennolix
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblMinutes);
             this.Controls.Add(this.numDucration);
             this.Controls.Add(this.cmbType);
             this.Controls.Add(this.rdToday);
             this.Controls.Add(this.txtName);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblDuration);
             this.Controls.Add(this.chkHideDeskIcon);
             this.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -481,12 +481,12 @@ namespace rennolix
 
         private System.Windows.Forms.ListView lvAppData;
         private System.Windows.Forms.CheckBox chkHideDeskIcon;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDuration;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.RadioButton rdToday;
         private System.Windows.Forms.ComboBox cmbType;
         private System.Windows.Forms.NumericUpDown numDucration;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblMinutes;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tbpApps;
         private System.Windows.Forms.TabPage tbpWebsites;

@@ -38,8 +38,8 @@ namespace rennolix
             tabControl1.TabPages[3].ToolTipText = MyResourceManager.getInstance("rennolix").getString("tab_set_app_tooltip");
             chkAll.Text = MyResourceManager.getInstance("rennolix").getString("check_all_windows");
             chkHideDeskIcon.Text = MyResourceManager.getInstance("rennolix").getString("hide_icon_checkbox");
-            label1.Text = MyResourceManager.getInstance("rennolix").getString("ducration_lable");
-            label2.Text = MyResourceManager.getInstance("rennolix").getString("min_lable");
+            lblDuration.Text = MyResourceManager.getInstance("rennolix").getString("ducration_lable");
+            lblMinutes.Text = MyResourceManager.getInstance("rennolix").getString("min_lable");
             rdToday.Text = MyResourceManager.getInstance("rennolix").getString("today_option");
             rdTomorrow.Text = MyResourceManager.getInstance("rennolix").getString("tom_option");
             rdNoDate.Text = MyResourceManager.getInstance("rennolix").getString("no_date_button_tooltip");
