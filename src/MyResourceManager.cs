@@ -30,10 +30,9 @@ namespace rennolix
         /// </summary>
         public string getString(string key, CultureInfo ci)
         {
-            Assembly _assembly = Assembly.GetExecutingAssembly();
             if (_rm == null)
             {
-                _rm = new ResourceManager(_name_space +".resText", _assembly);
+                _rm = new ResourceManager(_name_space +".resText", Assembly.GetExecutingAssembly());
             }
             string sReturn = null;
             try

@@ -28,7 +28,7 @@ namespace rennolix
         private Music _alert_music = new Music();//当前使用的声音
         private Hotkey _hotkey_for_showing_icon = new Hotkey(Keys.A, SystemConstant.DEFAULT_HOTKEY_MODIFIERS);
         private Hotkey _hotkey_for_hiding_icon = new Hotkey(Keys.Z, SystemConstant.DEFAULT_HOTKEY_MODIFIERS);
-        private Hotkey _hotkey_for_Showing_unrelated_app = new Hotkey(Keys.Q, SystemConstant.DEFAULT_HOTKEY_MODIFIERS);
+        private Hotkey _hotkey_for_showing_unrelated_app = new Hotkey(Keys.Q, SystemConstant.DEFAULT_HOTKEY_MODIFIERS);
         private Hotkey _hotkey_for_hiding_unrelated_app = new Hotkey(Keys.W, SystemConstant.DEFAULT_HOTKEY_MODIFIERS);
         private bool _break_tip = true;
         private bool _ticking_sound = false;
@@ -103,8 +103,8 @@ namespace rennolix
         /// </summary>
         public Hotkey HotkeyForShowingUnrelatedApp
         {
-            get { return _hotkey_for_Showing_unrelated_app; }
-            set { _hotkey_for_Showing_unrelated_app = value; }
+            get { return _hotkey_for_showing_unrelated_app; }
+            set { _hotkey_for_showing_unrelated_app = value; }
         }
 
         /// <summary>
